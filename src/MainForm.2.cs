@@ -89,7 +89,7 @@ namespace FENVITIA.Modbus
             {
                 return;
             }
-            if (Meter.CommStatus == Meter.CommStatusTypes.OK)
+            if (Meter.CommStatus == Meter.CommStatusTypes.None)
             {
                 ModbusMessageBox.ShowMessage("1002");//The setting not match.
                 return;
@@ -101,7 +101,7 @@ namespace FENVITIA.Modbus
             {
                 return;
             }
-            if (Meter.CommStatus == Meter.CommStatusTypes.OK)
+            if (Meter.CommStatus == Meter.CommStatusTypes.None)
             {
                 ModbusMessageBox.ShowMessage("1002");//The setting not match.
                 return;
@@ -113,7 +113,7 @@ namespace FENVITIA.Modbus
             {
                 return;
             }
-            if (Meter.CommStatus == Meter.CommStatusTypes.OK)
+            if (Meter.CommStatus == Meter.CommStatusTypes.None)
             {
                 ModbusMessageBox.ShowMessage("1002");//The setting not match.
                 return;
@@ -136,7 +136,7 @@ namespace FENVITIA.Modbus
             {
                 return;
             }
-            else if (Meter.CommStatus == Meter.CommStatusTypes.OK) //Setting Successful
+            else if (Meter.CommStatus == Meter.CommStatusTypes.None) //Setting Successful
             {               
                 // Records the confirmed address, serial number and type in the scan table.
                 DataStore.ScanSlaveAddress.UpdateFromSetting(
@@ -660,7 +660,7 @@ namespace FENVITIA.Modbus
                 {
                     return;
                 }
-                if (Meter.CommStatus == Meter.CommStatusTypes.OK)
+                if (Meter.CommStatus == Meter.CommStatusTypes.None)
                 {
                     SX1HasError = true;
                 }
@@ -672,7 +672,7 @@ namespace FENVITIA.Modbus
                 {
                     return;
                 }
-                if (Meter.CommStatus == Meter.CommStatusTypes.OK)
+                if (Meter.CommStatus == Meter.CommStatusTypes.None)
                 {
                     MX2HasError = true;
                 }
@@ -684,7 +684,7 @@ namespace FENVITIA.Modbus
                 {
                     return;
                 }
-                if (Meter.CommStatus == Meter.CommStatusTypes.OK)
+                if (Meter.CommStatus == Meter.CommStatusTypes.None)
                 {
                     SMW110HasError = true;
                 }
@@ -722,7 +722,7 @@ namespace FENVITIA.Modbus
             {
                 return;
             }
-            else if (Meter.CommStatus != Meter.CommStatusTypes.OK)
+            else if (Meter.CommStatus != Meter.CommStatusTypes.None)
             {
                 // The failure message depends on the meter type selected in the combo box, not on
                 // Meter.MeterType.
@@ -750,7 +750,7 @@ namespace FENVITIA.Modbus
             {
                 return;
             }
-            else if (Meter.CommStatus == Meter.CommStatusTypes.OK) //Setting Successful
+            else if (Meter.CommStatus == Meter.CommStatusTypes.None) //Setting Successful
             {
                 DataStore.ScanSlaveAddress.UpdateFromChanging(
                     Meter.SlaveAddress,

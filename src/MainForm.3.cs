@@ -4,7 +4,6 @@ using System.Linq;
 using System.Windows.Forms;
 using Gurux.DLMS;
 using Gurux.DLMS.Enums;
-using Gurux.DLMS.Internal;
 using System.Collections.Generic;
 using Gurux.DLMS.Secure;
 using System.Threading;
@@ -22,8 +21,8 @@ namespace FENVITIA.Modbus
 
             switch (CommuType)
             {
-                case CommunicationType.TCPIP:
-                case CommunicationType.RS485:
+                case CommunicationType.TCP:
+                case CommunicationType.UARTRS485:
                     {
                         try
                         {

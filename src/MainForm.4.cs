@@ -1,7 +1,6 @@
 using System.IO.Ports;
 using System.Windows.Forms;
 using DevExpress.XtraEditors.Repository;
-using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 
 namespace FENVITIA.Modbus
 {

@@ -6,8 +6,6 @@ using FENVITIA.mUtils;
 using System.Timers;
 using Gurux.DLMS;
 using Gurux.DLMS.Secure;
-using Gurux.DLMS.Objects;
-using GuruxDLMSClientSample;
 
 
 namespace FENVITIA.Modbus

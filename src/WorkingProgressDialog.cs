@@ -255,7 +255,7 @@ namespace FENVITIA.Modbus
                         // scan-list update below.
                         return;
                     }
-                    else if (Meter.CommStatus == Meter.CommStatusTypes.Success)
+                    else if (Meter.CommStatus == Meter.CommStatusTypes.None)
                     {
                         bMeterFound = true;
                         strReadSerialNumber = "SX1 ID: " + strReadSerialNumber + " ";
@@ -268,7 +268,7 @@ namespace FENVITIA.Modbus
                         comError = true;  // 2012-02-10
                         return;
                     }
-                    else if (Meter.CommStatus == Meter.CommStatusTypes.Success)
+                    else if (Meter.CommStatus == Meter.CommStatusTypes.None)
                     {
                         bMeterFound = true;
                         strReadSerialNumber_MX2 = "MX2 ID: " + strReadSerialNumber_MX2;
@@ -325,7 +325,7 @@ namespace FENVITIA.Modbus
                     }
                     #region 5. Write Verify
 
-                    if (Meter.CommStatus == Meter.CommStatusTypes.Success)
+                    if (Meter.CommStatus == Meter.CommStatusTypes.None)
                     {
                         row[intEos] = "OK";  // Write Setting to device successfully already
                     }
@@ -462,7 +462,7 @@ namespace FENVITIA.Modbus
                             comError = true;  // 2012-02-10
                             return;
                         }
-                        else if (Meter.CommStatus == Meter.CommStatusTypes.Success)
+                        else if (Meter.CommStatus == Meter.CommStatusTypes.None)
                         {
                             String strThisMeterType = thisMeterType.ToString();
 
@@ -478,7 +478,7 @@ namespace FENVITIA.Modbus
                             comError = true;  // 2012-02-10
                             return;
                         }
-                        else if (Meter.CommStatus == Meter.CommStatusTypes.Success)
+                        else if (Meter.CommStatus == Meter.CommStatusTypes.None)
                         {
                             String strThisMeterType = thisMeterType_MX2.ToString();
                             // The two columns stay parallel lists, e.g. serials "a,b" with types
@@ -506,7 +506,7 @@ namespace FENVITIA.Modbus
                             comError = true;  // 2012-02-10
                             return;
                         }
-                        else if (Meter.CommStatus == Meter.CommStatusTypes.Success && strHiddenSerialNumberSMD110 != "00000000000")
+                        else if (Meter.CommStatus == Meter.CommStatusTypes.None && strHiddenSerialNumberSMD110 != "00000000000")
                         {
                             String strThisMeterType = thisMeterType_SMD110.ToString();
                             if (allSerialNumber == string.Empty)
