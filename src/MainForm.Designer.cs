@@ -37,66 +37,66 @@ namespace FENVITIA.Modbus
             this.dgcSlaveAddress_1 = new DevExpress.XtraGrid.GridControl();
             this.dgvSlaveAddress_1 = new DevExpress.XtraGrid.Views.Grid.GridView();
             this.gridColumn1 = new DevExpress.XtraGrid.Columns.GridColumn();
-            this.repositoryItemCheckEdit_Scan1 = new DevExpress.XtraEditors.Repository.RepositoryItemCheckEdit();
             this.gridColumn2 = new DevExpress.XtraGrid.Columns.GridColumn();
             this.gridColumn3 = new DevExpress.XtraGrid.Columns.GridColumn();
             this.gridColumn4 = new DevExpress.XtraGrid.Columns.GridColumn();
+            this.repositoryItemCheckEdit_Scan1 = new DevExpress.XtraEditors.Repository.RepositoryItemCheckEdit();
             this.cbxTable2 = new System.Windows.Forms.CheckBox();
             this.dgcSlaveAddress_2 = new DevExpress.XtraGrid.GridControl();
             this.dgvSlaveAddress_2 = new DevExpress.XtraGrid.Views.Grid.GridView();
             this.gridColumn5 = new DevExpress.XtraGrid.Columns.GridColumn();
-            this.repositoryItemCheckEdit_Scan2 = new DevExpress.XtraEditors.Repository.RepositoryItemCheckEdit();
             this.gridColumn6 = new DevExpress.XtraGrid.Columns.GridColumn();
             this.gridColumn7 = new DevExpress.XtraGrid.Columns.GridColumn();
             this.gridColumn8 = new DevExpress.XtraGrid.Columns.GridColumn();
+            this.repositoryItemCheckEdit_Scan2 = new DevExpress.XtraEditors.Repository.RepositoryItemCheckEdit();
             this.cbxTable3 = new System.Windows.Forms.CheckBox();
             this.dgcSlaveAddress_3 = new DevExpress.XtraGrid.GridControl();
             this.dgvSlaveAddress_3 = new DevExpress.XtraGrid.Views.Grid.GridView();
             this.gridColumn9 = new DevExpress.XtraGrid.Columns.GridColumn();
-            this.repositoryItemCheckEdit_Scan3 = new DevExpress.XtraEditors.Repository.RepositoryItemCheckEdit();
             this.gridColumn10 = new DevExpress.XtraGrid.Columns.GridColumn();
             this.gridColumn11 = new DevExpress.XtraGrid.Columns.GridColumn();
             this.gridColumn12 = new DevExpress.XtraGrid.Columns.GridColumn();
+            this.repositoryItemCheckEdit_Scan3 = new DevExpress.XtraEditors.Repository.RepositoryItemCheckEdit();
             this.cbxTable4 = new System.Windows.Forms.CheckBox();
             this.dgcSlaveAddress_4 = new DevExpress.XtraGrid.GridControl();
             this.dgvSlaveAddress_4 = new DevExpress.XtraGrid.Views.Grid.GridView();
             this.gridColumn13 = new DevExpress.XtraGrid.Columns.GridColumn();
-            this.repositoryItemCheckEdit_Scan4 = new DevExpress.XtraEditors.Repository.RepositoryItemCheckEdit();
             this.gridColumn14 = new DevExpress.XtraGrid.Columns.GridColumn();
             this.gridColumn15 = new DevExpress.XtraGrid.Columns.GridColumn();
             this.gridColumn16 = new DevExpress.XtraGrid.Columns.GridColumn();
+            this.repositoryItemCheckEdit_Scan4 = new DevExpress.XtraEditors.Repository.RepositoryItemCheckEdit();
             this.cbxTable5 = new System.Windows.Forms.CheckBox();
             this.dgcSlaveAddress_5 = new DevExpress.XtraGrid.GridControl();
             this.dgvSlaveAddress_5 = new DevExpress.XtraGrid.Views.Grid.GridView();
             this.gridColumn17 = new DevExpress.XtraGrid.Columns.GridColumn();
-            this.repositoryItemCheckEdit_Scan5 = new DevExpress.XtraEditors.Repository.RepositoryItemCheckEdit();
             this.gridColumn18 = new DevExpress.XtraGrid.Columns.GridColumn();
             this.gridColumn19 = new DevExpress.XtraGrid.Columns.GridColumn();
             this.gridColumn20 = new DevExpress.XtraGrid.Columns.GridColumn();
+            this.repositoryItemCheckEdit_Scan5 = new DevExpress.XtraEditors.Repository.RepositoryItemCheckEdit();
             this.cbxTable6 = new System.Windows.Forms.CheckBox();
             this.dgcSlaveAddress_6 = new DevExpress.XtraGrid.GridControl();
             this.dgvSlaveAddress_6 = new DevExpress.XtraGrid.Views.Grid.GridView();
             this.gridColumn21 = new DevExpress.XtraGrid.Columns.GridColumn();
-            this.repositoryItemCheckEdit_Scan6 = new DevExpress.XtraEditors.Repository.RepositoryItemCheckEdit();
             this.gridColumn22 = new DevExpress.XtraGrid.Columns.GridColumn();
             this.gridColumn23 = new DevExpress.XtraGrid.Columns.GridColumn();
             this.gridColumn24 = new DevExpress.XtraGrid.Columns.GridColumn();
+            this.repositoryItemCheckEdit_Scan6 = new DevExpress.XtraEditors.Repository.RepositoryItemCheckEdit();
             this.cbxTable7 = new System.Windows.Forms.CheckBox();
             this.dgcSlaveAddress_7 = new DevExpress.XtraGrid.GridControl();
             this.dgvSlaveAddress_7 = new DevExpress.XtraGrid.Views.Grid.GridView();
             this.gridColumn25 = new DevExpress.XtraGrid.Columns.GridColumn();
-            this.repositoryItemCheckEdit_Scan7 = new DevExpress.XtraEditors.Repository.RepositoryItemCheckEdit();
             this.gridColumn26 = new DevExpress.XtraGrid.Columns.GridColumn();
             this.gridColumn27 = new DevExpress.XtraGrid.Columns.GridColumn();
             this.gridColumn28 = new DevExpress.XtraGrid.Columns.GridColumn();
+            this.repositoryItemCheckEdit_Scan7 = new DevExpress.XtraEditors.Repository.RepositoryItemCheckEdit();
             this.cbxTable8 = new System.Windows.Forms.CheckBox();
             this.dgcSlaveAddress_8 = new DevExpress.XtraGrid.GridControl();
             this.dgvSlaveAddress_8 = new DevExpress.XtraGrid.Views.Grid.GridView();
             this.gridColumn29 = new DevExpress.XtraGrid.Columns.GridColumn();
-            this.repositoryItemCheckEdit_Scan8 = new DevExpress.XtraEditors.Repository.RepositoryItemCheckEdit();
             this.gridColumn30 = new DevExpress.XtraGrid.Columns.GridColumn();
             this.gridColumn31 = new DevExpress.XtraGrid.Columns.GridColumn();
             this.gridColumn32 = new DevExpress.XtraGrid.Columns.GridColumn();
+            this.repositoryItemCheckEdit_Scan8 = new DevExpress.XtraEditors.Repository.RepositoryItemCheckEdit();
             this.tabPage1 = new System.Windows.Forms.TabPage();
             this.groupBox2 = new System.Windows.Forms.GroupBox();
             this.label7 = new System.Windows.Forms.Label();
@@ -116,15 +116,15 @@ namespace FENVITIA.Modbus
             this.dgcSetBatch = new DevExpress.XtraGrid.GridControl();
             this.dgvSetBatch = new DevExpress.XtraGrid.Views.Grid.GridView();
             this.checkStatus = new DevExpress.XtraGrid.Columns.GridColumn();
-            this.repositoryItemCheckEdit_SetBatch = new DevExpress.XtraEditors.Repository.RepositoryItemCheckEdit();
             this.number = new DevExpress.XtraGrid.Columns.GridColumn();
             this.address = new DevExpress.XtraGrid.Columns.GridColumn();
-            this.repositoryItemTextEdit_Address = new DevExpress.XtraEditors.Repository.RepositoryItemTextEdit();
             this.meterId = new DevExpress.XtraGrid.Columns.GridColumn();
-            this.repositoryItemTextEdit_Id = new DevExpress.XtraEditors.Repository.RepositoryItemTextEdit();
             this.type = new DevExpress.XtraGrid.Columns.GridColumn();
-            this.repositoryItemComboBox = new DevExpress.XtraEditors.Repository.RepositoryItemComboBox();
             this.status = new DevExpress.XtraGrid.Columns.GridColumn();
+            this.repositoryItemCheckEdit_SetBatch = new DevExpress.XtraEditors.Repository.RepositoryItemCheckEdit();
+            this.repositoryItemTextEdit_Address = new DevExpress.XtraEditors.Repository.RepositoryItemTextEdit();
+            this.repositoryItemTextEdit_Id = new DevExpress.XtraEditors.Repository.RepositoryItemTextEdit();
+            this.repositoryItemComboBox = new DevExpress.XtraEditors.Repository.RepositoryItemComboBox();
             this.btnAdd = new System.Windows.Forms.Button();
             this.btnRemove = new System.Windows.Forms.Button();
             this.btnRemoveAll = new System.Windows.Forms.Button();
@@ -570,11 +570,6 @@ namespace FENVITIA.Modbus
             this.gridColumn1.Visible = true;
             this.gridColumn1.Width = 30;
             // 
-            // repositoryItemCheckEdit_Scan1
-            // 
-            this.repositoryItemCheckEdit_Scan1.Name = "repositoryItemCheckEdit_Scan1";
-            this.repositoryItemCheckEdit_Scan1.CheckedChanged += new System.EventHandler(this.repositoryItemCheckEdit_Scan1_CheckedChanged);
-            // 
             // gridColumn2
             // 
             this.gridColumn2.Caption = "Address";
@@ -598,6 +593,11 @@ namespace FENVITIA.Modbus
             this.gridColumn4.Name = "gridColumn4";
             this.gridColumn4.Visible = true;
             this.gridColumn4.Width = 78;
+            // 
+            // repositoryItemCheckEdit_Scan1
+            // 
+            this.repositoryItemCheckEdit_Scan1.Name = "repositoryItemCheckEdit_Scan1";
+            this.repositoryItemCheckEdit_Scan1.CheckedChanged += new System.EventHandler(this.repositoryItemCheckEdit_Scan1_CheckedChanged);
             // 
             // cbxTable2
             // 
@@ -635,11 +635,6 @@ namespace FENVITIA.Modbus
             this.gridColumn5.Visible = true;
             this.gridColumn5.Width = 30;
             // 
-            // repositoryItemCheckEdit_Scan2
-            // 
-            this.repositoryItemCheckEdit_Scan2.Name = "repositoryItemCheckEdit_Scan2";
-            this.repositoryItemCheckEdit_Scan2.CheckedChanged += new System.EventHandler(this.repositoryItemCheckEdit_Scan2_CheckedChanged);
-            // 
             // gridColumn6
             // 
             this.gridColumn6.Caption = "Address";
@@ -663,6 +658,11 @@ namespace FENVITIA.Modbus
             this.gridColumn8.Name = "gridColumn8";
             this.gridColumn8.Visible = true;
             this.gridColumn8.Width = 78;
+            // 
+            // repositoryItemCheckEdit_Scan2
+            // 
+            this.repositoryItemCheckEdit_Scan2.Name = "repositoryItemCheckEdit_Scan2";
+            this.repositoryItemCheckEdit_Scan2.CheckedChanged += new System.EventHandler(this.repositoryItemCheckEdit_Scan2_CheckedChanged);
             // 
             // cbxTable3
             // 
@@ -700,11 +700,6 @@ namespace FENVITIA.Modbus
             this.gridColumn9.Visible = true;
             this.gridColumn9.Width = 30;
             // 
-            // repositoryItemCheckEdit_Scan3
-            // 
-            this.repositoryItemCheckEdit_Scan3.Name = "repositoryItemCheckEdit_Scan3";
-            this.repositoryItemCheckEdit_Scan3.CheckedChanged += new System.EventHandler(this.repositoryItemCheckEdit_Scan3_CheckedChanged);
-            // 
             // gridColumn10
             // 
             this.gridColumn10.Caption = "Address";
@@ -728,6 +723,11 @@ namespace FENVITIA.Modbus
             this.gridColumn12.Name = "gridColumn12";
             this.gridColumn12.Visible = true;
             this.gridColumn12.Width = 78;
+            // 
+            // repositoryItemCheckEdit_Scan3
+            // 
+            this.repositoryItemCheckEdit_Scan3.Name = "repositoryItemCheckEdit_Scan3";
+            this.repositoryItemCheckEdit_Scan3.CheckedChanged += new System.EventHandler(this.repositoryItemCheckEdit_Scan3_CheckedChanged);
             // 
             // cbxTable4
             // 
@@ -765,11 +765,6 @@ namespace FENVITIA.Modbus
             this.gridColumn13.Visible = true;
             this.gridColumn13.Width = 30;
             // 
-            // repositoryItemCheckEdit_Scan4
-            // 
-            this.repositoryItemCheckEdit_Scan4.Name = "repositoryItemCheckEdit_Scan4";
-            this.repositoryItemCheckEdit_Scan4.CheckedChanged += new System.EventHandler(this.repositoryItemCheckEdit_Scan4_CheckedChanged);
-            // 
             // gridColumn14
             // 
             this.gridColumn14.Caption = "Address";
@@ -793,6 +788,11 @@ namespace FENVITIA.Modbus
             this.gridColumn16.Name = "gridColumn16";
             this.gridColumn16.Visible = true;
             this.gridColumn16.Width = 78;
+            // 
+            // repositoryItemCheckEdit_Scan4
+            // 
+            this.repositoryItemCheckEdit_Scan4.Name = "repositoryItemCheckEdit_Scan4";
+            this.repositoryItemCheckEdit_Scan4.CheckedChanged += new System.EventHandler(this.repositoryItemCheckEdit_Scan4_CheckedChanged);
             // 
             // cbxTable5
             // 
@@ -830,11 +830,6 @@ namespace FENVITIA.Modbus
             this.gridColumn17.Visible = true;
             this.gridColumn17.Width = 30;
             // 
-            // repositoryItemCheckEdit_Scan5
-            // 
-            this.repositoryItemCheckEdit_Scan5.Name = "repositoryItemCheckEdit_Scan5";
-            this.repositoryItemCheckEdit_Scan5.CheckedChanged += new System.EventHandler(this.repositoryItemCheckEdit_Scan5_CheckedChanged);
-            // 
             // gridColumn18
             // 
             this.gridColumn18.Caption = "Address";
@@ -858,6 +853,11 @@ namespace FENVITIA.Modbus
             this.gridColumn20.Name = "gridColumn20";
             this.gridColumn20.Visible = true;
             this.gridColumn20.Width = 78;
+            // 
+            // repositoryItemCheckEdit_Scan5
+            // 
+            this.repositoryItemCheckEdit_Scan5.Name = "repositoryItemCheckEdit_Scan5";
+            this.repositoryItemCheckEdit_Scan5.CheckedChanged += new System.EventHandler(this.repositoryItemCheckEdit_Scan5_CheckedChanged);
             // 
             // cbxTable6
             // 
@@ -895,11 +895,6 @@ namespace FENVITIA.Modbus
             this.gridColumn21.Visible = true;
             this.gridColumn21.Width = 30;
             // 
-            // repositoryItemCheckEdit_Scan6
-            // 
-            this.repositoryItemCheckEdit_Scan6.Name = "repositoryItemCheckEdit_Scan6";
-            this.repositoryItemCheckEdit_Scan6.CheckedChanged += new System.EventHandler(this.repositoryItemCheckEdit_Scan6_CheckedChanged);
-            // 
             // gridColumn22
             // 
             this.gridColumn22.Caption = "Address";
@@ -923,6 +918,11 @@ namespace FENVITIA.Modbus
             this.gridColumn24.Name = "gridColumn24";
             this.gridColumn24.Visible = true;
             this.gridColumn24.Width = 78;
+            // 
+            // repositoryItemCheckEdit_Scan6
+            // 
+            this.repositoryItemCheckEdit_Scan6.Name = "repositoryItemCheckEdit_Scan6";
+            this.repositoryItemCheckEdit_Scan6.CheckedChanged += new System.EventHandler(this.repositoryItemCheckEdit_Scan6_CheckedChanged);
             // 
             // cbxTable7
             // 
@@ -960,11 +960,6 @@ namespace FENVITIA.Modbus
             this.gridColumn25.Visible = true;
             this.gridColumn25.Width = 30;
             // 
-            // repositoryItemCheckEdit_Scan7
-            // 
-            this.repositoryItemCheckEdit_Scan7.Name = "repositoryItemCheckEdit_Scan7";
-            this.repositoryItemCheckEdit_Scan7.CheckedChanged += new System.EventHandler(this.repositoryItemCheckEdit_Scan7_CheckedChanged);
-            // 
             // gridColumn26
             // 
             this.gridColumn26.Caption = "Address";
@@ -988,6 +983,11 @@ namespace FENVITIA.Modbus
             this.gridColumn28.Name = "gridColumn28";
             this.gridColumn28.Visible = true;
             this.gridColumn28.Width = 78;
+            // 
+            // repositoryItemCheckEdit_Scan7
+            // 
+            this.repositoryItemCheckEdit_Scan7.Name = "repositoryItemCheckEdit_Scan7";
+            this.repositoryItemCheckEdit_Scan7.CheckedChanged += new System.EventHandler(this.repositoryItemCheckEdit_Scan7_CheckedChanged);
             // 
             // cbxTable8
             // 
@@ -1025,11 +1025,6 @@ namespace FENVITIA.Modbus
             this.gridColumn29.Visible = true;
             this.gridColumn29.Width = 30;
             // 
-            // repositoryItemCheckEdit_Scan8
-            // 
-            this.repositoryItemCheckEdit_Scan8.Name = "repositoryItemCheckEdit_Scan8";
-            this.repositoryItemCheckEdit_Scan8.CheckedChanged += new System.EventHandler(this.repositoryItemCheckEdit_Scan8_CheckedChanged);
-            // 
             // gridColumn30
             // 
             this.gridColumn30.Caption = "Address";
@@ -1053,6 +1048,11 @@ namespace FENVITIA.Modbus
             this.gridColumn32.Name = "gridColumn32";
             this.gridColumn32.Visible = true;
             this.gridColumn32.Width = 78;
+            // 
+            // repositoryItemCheckEdit_Scan8
+            // 
+            this.repositoryItemCheckEdit_Scan8.Name = "repositoryItemCheckEdit_Scan8";
+            this.repositoryItemCheckEdit_Scan8.CheckedChanged += new System.EventHandler(this.repositoryItemCheckEdit_Scan8_CheckedChanged);
             // 
             // tabPage1
             // 
@@ -1263,11 +1263,6 @@ namespace FENVITIA.Modbus
             this.checkStatus.Visible = true;
             this.checkStatus.Width = 30;
             // 
-            // repositoryItemCheckEdit_SetBatch
-            // 
-            this.repositoryItemCheckEdit_SetBatch.Name = "repositoryItemCheckEdit_SetBatch";
-            this.repositoryItemCheckEdit_SetBatch.CheckedChanged += new System.EventHandler(this.repositoryItemCheckEdit_SetBatch_CheckedChanged);
-            // 
             // number
             // 
             this.number.Caption = "No.";
@@ -1285,11 +1280,6 @@ namespace FENVITIA.Modbus
             this.address.Visible = true;
             this.address.Width = 90;
             // 
-            // repositoryItemTextEdit_Address
-            // 
-            this.repositoryItemTextEdit_Address.Mask.EditMask = @"[1-9]|[1-9][0-9]|1[0-9][0-9]|2[0-3][0-9]|24[0-7]";
-            this.repositoryItemTextEdit_Address.Name = "repositoryItemTextEdit_Address";
-            // 
             // meterId
             // 
             this.meterId.Caption = "Serial No";
@@ -1298,11 +1288,6 @@ namespace FENVITIA.Modbus
             this.meterId.Name = "meterId";
             this.meterId.Visible = true;
             this.meterId.Width = 100;
-            // 
-            // repositoryItemTextEdit_Id
-            // 
-            this.repositoryItemTextEdit_Id.Mask.EditMask = @"[0-9]{7}";
-            this.repositoryItemTextEdit_Id.Name = "repositoryItemTextEdit_Id";
             // 
             // type
             // 
@@ -1313,13 +1298,6 @@ namespace FENVITIA.Modbus
             this.type.Visible = true;
             this.type.Width = 70;
             // 
-            // repositoryItemComboBox
-            // 
-            this.repositoryItemComboBox.Items.AddRange(new object[] {
-            "SX1",
-            "MX2"});
-            this.repositoryItemComboBox.Name = "repositoryItemComboBox";
-            // 
             // status
             // 
             this.status.Caption = "Result";
@@ -1327,6 +1305,28 @@ namespace FENVITIA.Modbus
             this.status.Name = "status";
             this.status.Visible = true;
             this.status.Width = 285;
+            // 
+            // repositoryItemCheckEdit_SetBatch
+            // 
+            this.repositoryItemCheckEdit_SetBatch.Name = "repositoryItemCheckEdit_SetBatch";
+            this.repositoryItemCheckEdit_SetBatch.CheckedChanged += new System.EventHandler(this.repositoryItemCheckEdit_SetBatch_CheckedChanged);
+            // 
+            // repositoryItemTextEdit_Address
+            // 
+            this.repositoryItemTextEdit_Address.Mask.EditMask = @"[1-9]|[1-9][0-9]|1[0-9][0-9]|2[0-3][0-9]|24[0-7]";
+            this.repositoryItemTextEdit_Address.Name = "repositoryItemTextEdit_Address";
+            // 
+            // repositoryItemTextEdit_Id
+            // 
+            this.repositoryItemTextEdit_Id.Mask.EditMask = @"[0-9]{7}";
+            this.repositoryItemTextEdit_Id.Name = "repositoryItemTextEdit_Id";
+            // 
+            // repositoryItemComboBox
+            // 
+            this.repositoryItemComboBox.Items.AddRange(new object[] {
+            "SX1",
+            "MX2"});
+            this.repositoryItemComboBox.Name = "repositoryItemComboBox";
             // 
             // btnAdd
             // 
