@@ -40,7 +40,7 @@ namespace FENVITIA.Modbus
                     DataRow row = dtbSetBatch.Rows[i];
                     if (row.IsNull(1))
                     {
-                        row.ItemArray = new object[] { ValueOr(row, 0, true), i + 1, ValueOr(row, 2, string.Empty), ValueOr(row, 3, string.Empty), ValueOr(row, 4, "SX1"), string.Empty };
+                        row.ItemArray = new object[] { true, i + 1, ValueOr(row, 2, string.Empty), ValueOr(row, 3, string.Empty), ValueOr(row, 4, "SX1"), string.Empty };
                     }
                 }
             }

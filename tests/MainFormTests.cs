@@ -37,7 +37,7 @@ namespace FENVITIA.Modbus.Tests
 
         public void Dispose()
         {
-            form.Hide();
+            form.Dispose();
         }
 
         private T Get<T>(string name)

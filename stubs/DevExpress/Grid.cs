@@ -47,12 +47,7 @@ namespace DevExpress.XtraGrid
             get { return table; }
             set
             {
-                if (table != null)
-                {
-                    table.RowChanged -= TableChanged;
-                    table.RowDeleted -= TableChanged;
-                    table.TableCleared -= TableCleared;
-                }
+                Unbind();
                 table = (DataTable)value;
                 Columns.Clear();
                 foreach (GridColumn c in mainView.Columns)
@@ -85,6 +80,22 @@ namespace DevExpress.XtraGrid
                 table.TableCleared += TableCleared;
                 ShowRow(null);
             }
+        }
+
+        private void Unbind()
+        {
+            if (table != null)
+            {
+                table.RowChanged -= TableChanged;
+                table.RowDeleted -= TableChanged;
+                table.TableCleared -= TableCleared;
+            }
+        }
+
+        protected override void Dispose(bool disposing)
+        {
+            Unbind();
+            base.Dispose(disposing);
         }
 
         private void TableChanged(object sender, DataRowChangeEventArgs e)
@@ -126,6 +137,7 @@ namespace DevExpress.XtraGrid
             }
             else
             {
+                rowEdited = false;
                 Rows.Clear();
                 foreach (DataRow row in table.Rows)
                 {
@@ -174,30 +186,45 @@ namespace DevExpress.XtraGrid
             }
         }
 
+        protected override void OnRowLeave(DataGridViewCellEventArgs e)
+        {
+            base.OnRowLeave(e);
+            CommitRow(e.RowIndex);
+        }
+
+        protected override void OnLeave(EventArgs e)
+        {
+            base.OnLeave(e);
+            if (CurrentCell != null)
+            {
+                CommitRow(CurrentCell.RowIndex);
+            }
+        }
+
         /// <summary>
         /// Once an edited row is left, a row typed into the new-item row joins the table, and
         /// RowUpdated is raised.
         /// </summary>
-        protected override void OnRowValidated(DataGridViewCellEventArgs e)
+        private void CommitRow(int rowIndex)
         {
-            base.OnRowValidated(e);
+            CommitEdit(DataGridViewDataErrorContexts.Commit);
             if (!rowEdited)
             {
                 return;
             }
             rowEdited = false;
-            if (e.RowIndex == table.Rows.Count && !Rows[e.RowIndex].IsNewRow)
+            if (rowIndex == table.Rows.Count && !Rows[rowIndex].IsNewRow)
             {
                 DataRow row = table.NewRow();
                 foreach (DataGridViewColumn c in Columns)
                 {
-                    row[((GridColumn)c.Tag).FieldName] = Rows[e.RowIndex].Cells[c.Index].Value ?? DBNull.Value;
+                    row[((GridColumn)c.Tag).FieldName] = Rows[rowIndex].Cells[c.Index].Value ?? DBNull.Value;
                 }
                 syncing = true;
                 table.Rows.Add(row);
                 syncing = false;
             }
-            mainView.RaiseRowUpdated(e.RowIndex);
+            mainView.RaiseRowUpdated(rowIndex);
         }
 
         protected override void OnKeyDown(KeyEventArgs e)
