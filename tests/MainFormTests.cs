@@ -271,6 +271,28 @@ namespace FENVITIA.Modbus.Tests
         }
 
         [Fact]
+        public void CtFieldKeepsToTheRangeOfTheScale()
+        {
+            Choose("SMW110", "tabPage6");
+            ComboBox scale = Get<ComboBox>("cboSelectEnergyDemandScreenSetCT");
+            TextEdit ct = Get<TextEdit>("txtInputCTScreenSetCT");
+            Func<string, bool> refused = text =>
+            {
+                ct.Text = text;
+                System.ComponentModel.CancelEventArgs e = new System.ComponentModel.CancelEventArgs();
+                typeof(Control).GetMethod("OnValidating", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(ct, new object[] { e });
+                return e.Cancel;
+            };
+            Assert.True(refused("401"));
+            Assert.True(refused(""));
+            scale.SelectedIndex = 1;
+            Assert.False(refused("5000"));
+            scale.SelectedIndex = 0;
+            Assert.Equal("1", ct.Text);
+            Assert.False(refused("400"));
+        }
+
+        [Fact]
         public void SettingPackageIsEchoedByTheMeter()
         {
             using (Stand.Meters("SMW110:12345678901:3"))
