@@ -66,8 +66,8 @@ namespace DevExpress.Data
     public static class CurrencyDataController
     {
         /// <summary>
-        /// Set when bound tables are written from worker threads; the grids then redraw those
-        /// changes on their own thread.
+        /// Set before worker threads write into bound tables. The grids here always show such
+        /// changes on their own thread, so the switch changes nothing.
         /// </summary>
         public static bool DisableThreadingProblemsDetection { get; set; }
     }
