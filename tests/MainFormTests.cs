@@ -197,15 +197,21 @@ namespace FENVITIA.Modbus.Tests
                 new Dictionary<string, object> { { "Serial No", "5746123" }, { "Type", "MX2" } },
                 new Dictionary<string, object> { { "Serial No", "5746201" }, { "Type", "SX1" } }
             }, overwriteFile: true);
-            Click("btnAdd");
-            Assert.Equal(new[] { "4006" }, Click("btnImport", DialogResult.Yes));
+            Assert.Empty(Click("btnImport"));
             Assert.Equal(new object[] { true, 1, "123", "5746123", "MX2", "" }, batch.Rows[0].ItemArray);
             Assert.Equal(new object[] { true, 2, "1", "5746201", "SX1", "" }, batch.Rows[1].ItemArray);
+
+            // The grid shows the list's rows once each, in order, and an edit goes to its own row.
+            GridControl grid = Get<GridControl>("dgcSetBatch");
+            Click("btnAdd");
+            Assert.Equal(new object[] { 1, 2, 3, null }, grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[1].Value));
+            grid.Rows[2].Cells[3].Value = "5746130";
+            Assert.Equal("5746130", batch.Rows[2][3]);
 
             Stand.DialogFile = Path.GetFullPath("other.xlsx");
             MiniExcel.SaveAs(Stand.DialogFile, new[] { new Dictionary<string, object> { { "Serial", "5746123" }, { "Kind", "MX2" } } }, overwriteFile: true);
             Assert.Equal(new[] { "4006", "2005" }, Click("btnImport", DialogResult.Yes));
-            Assert.Equal(2, batch.Rows.Count);
+            Assert.Equal(3, batch.Rows.Count);
         }
 
         [Fact]

@@ -47,6 +47,11 @@ namespace DevExpress.XtraGrid
             get { return table; }
             set
             {
+                if (value == table)
+                {
+                    ShowRow(null);
+                    return;
+                }
                 Unbind();
                 table = (DataTable)value;
                 Columns.Clear();
