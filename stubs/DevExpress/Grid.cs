@@ -40,7 +40,9 @@ namespace DevExpress.XtraGrid
 
         /// <summary>
         /// The table shown, through one grid column for each column of the main view. The grid
-        /// keeps its own rows and follows every change of the table, on its own thread.
+        /// keeps its own rows and follows every change of the table, on its own thread. Set again
+        /// to the same table, it keeps its columns: Mono loses the new-item row when they are
+        /// cleared while that row is current.
         /// </summary>
         public new object DataSource
         {
