@@ -158,8 +158,11 @@ namespace FENVITIA.Modbus
             // Open App.Config of executable
             System.Configuration.Configuration config = ConfigurationManager.OpenExeConfiguration(ConfigurationUserLevel.None);
 
-            // Modify the key
-            config.AppSettings.Settings["com_port"].Value = comPort;
+            // Modify the key, or add it when the file has none
+            if (config.AppSettings.Settings["com_port"] == null)
+                config.AppSettings.Settings.Add("com_port", comPort);
+            else
+                config.AppSettings.Settings["com_port"].Value = comPort;
 
             // Save the changes in App.config file.
             config.Save();

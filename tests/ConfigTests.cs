@@ -17,6 +17,9 @@ namespace FENVITIA.Modbus.Tests
             string before = File.ReadAllText(file);
             try
             {
+                File.WriteAllText(file, before.Replace("<add key=\"com_port\" value=\"COM1\" />", ""));
+                ModbusConfig.WriteRememberedComPort("COM8");
+                Assert.Contains("key=\"com_port\" value=\"COM8\"", File.ReadAllText(file));
                 ModbusConfig.WriteRememberedComPort("COM7");
                 Assert.Contains("key=\"com_port\" value=\"COM7\"", File.ReadAllText(file));
                 ModbusConfig.WriteRememberedComPort(" ");
