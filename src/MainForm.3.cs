@@ -511,8 +511,8 @@ namespace FENVITIA.Modbus
         }
 
         /// <summary>
-        /// SlaveAddress must parse as a byte, and the password and CT text as UInt32. These Parse
-        /// calls are not inside any try.
+        /// SlaveAddress must parse as a byte, and the password and CT text as UInt32. Text that
+        /// does not is refused before the port is opened.
         /// </summary>
         private SetDemandEnergyScaleAndCTResult SetDemandEnergyCT(string SlaveAddress, string Buadrate, string ParityString, string PasswordLogin, string EnergyDemandString, string CTString)
         {
@@ -530,6 +530,19 @@ namespace FENVITIA.Modbus
                 return SetDemandEnergyScaleAndCTResult.Message2011;
             }
 
+
+            byte ParsedAddress = 0;
+            uint ParsedNumber = 0;
+
+            if (!UInt32.TryParse(PasswordLogin, out ParsedNumber))
+            {
+                return SetDemandEnergyScaleAndCTResult.Message2018;
+            }
+
+            if (!Byte.TryParse(SlaveAddress, out ParsedAddress) || !UInt32.TryParse(CTString, out ParsedNumber))
+            {
+                return SetDemandEnergyScaleAndCTResult.Message2017;
+            }
 
             ResultOperation = InitailRS485Comport(strPort, Buadrate, ParityString);
 
@@ -744,6 +757,7 @@ namespace FENVITIA.Modbus
                     }
 
                     RX_From_Meter = new List<byte>();
+                    Completepackage = false;
 
                     //write a package to meter
                     SerialPortRS485.Write(PackageByteArraySendToMeter, 0, PackageByteArraySendToMeter.Length);
@@ -880,8 +894,8 @@ namespace FENVITIA.Modbus
                     this.txtInputCTScreenSetCT.Properties.Mask.EditMask = @"[1-9]|[1-9][0-9]|[1-3][0-9][0-9]|400";
 
                     // A value over 400, left from the 1–5000 range, no longer fits the new mask,
-                    // so it falls back to "1". Empty text makes uint.Parse throw here.
-                    if (uint.Parse(txtInputCTScreenSetCT.Text) > 400)
+                    // so it falls back to "1". Empty text is left for the field's own check.
+                    if (txtInputCTScreenSetCT.Text != "" && uint.Parse(txtInputCTScreenSetCT.Text) > 400)
                     {
                         txtInputCTScreenSetCT.Text = "1";
                     }

@@ -1039,9 +1039,9 @@ namespace FENVITIA.Modbus
 
         public static bool validate_SerialNumber(string Serial_Number)
         {
-            // Requires seven leading digits. With no end anchor, characters after the seventh are
-            // not checked. All zeros is rejected, and null throws from Regex.IsMatch.
-            if (System.Text.RegularExpressions.Regex.IsMatch(Serial_Number, @"^[0-9][0-9][0-9][0-9][0-9][0-9][0-9]")
+            // Requires exactly seven digits. All zeros is rejected, and null throws from
+            // Regex.IsMatch.
+            if (System.Text.RegularExpressions.Regex.IsMatch(Serial_Number, @"^[0-9][0-9][0-9][0-9][0-9][0-9][0-9]$")
                 && String.Compare("0000000", Serial_Number) != 0)
             {
                 return true;

@@ -240,7 +240,7 @@ namespace FENVITIA.Modbus
                     // 2012-12-13
                     bool bMeterFound = false;
                     // Addresses must parse into 0..255; other text makes Convert.ToByte throw and
-                    // ends the worker.
+                    // ends the worker, which then reports 2002.
                     Meter.SlaveAddress = Convert.ToByte(strNewAddress);
                     String strReadSerialNumber = String.Empty;
 
@@ -381,6 +381,13 @@ namespace FENVITIA.Modbus
 
             // close working dialog
             Close();
+
+            // a worker that ended by an exception reports that the address was not changed
+            if (e.Error != null)
+            {
+                ModbusMessageBox.ShowMessage("2002");
+                return;
+            }
 
             // report if pass without stop and no any communication error
             if (!stopItNow && !comError) // 2012-02-10
@@ -554,6 +561,13 @@ namespace FENVITIA.Modbus
 
             // close working dialog
             Close();
+
+            // a scan that ended by an exception reports that the meter did not respond
+            if (e.Error != null)
+            {
+                ModbusMessageBox.ShowMessage("2016");
+                return;
+            }
 
             // report if pass without stop and no any communication error
             if (!stopItNow && !comError) // 2012-02-10

@@ -224,9 +224,15 @@ namespace FENVITIA.Modbus.Tests
                 batch.Rows.Add(true, 2, "11", "5746999", "SX1", "");
                 batch.Rows.Add(true, 3, "2", "5746124", "MX2", "");
                 batch.Rows.Add(true, 4, "", "5746124", "MX2", "");
+                batch.Rows.Add(true, 5, "12", "57461230", "SX1", "");
                 Assert.Equal(new[] { "3006" }, Click("btnSetBatch"));
-                Assert.Equal(new[] { "OK", "Fail", "Duplicate MX2 ID: 5746124", "Fail" }, batch.Rows.Cast<DataRow>().Select(r => r[5]));
+                Assert.Equal(new[] { "OK", "Fail", "Duplicate MX2 ID: 5746124", "Fail", "Fail" }, batch.Rows.Cast<DataRow>().Select(r => r[5]));
                 Assert.Equal(new object[] { false, 10, "5746123", "SX1" }, ScanRow(10).ItemArray);
+
+                // A worker that ends by an exception reports failure, not success.
+                DataStore.MarkAllStatusInTable(batch, false);
+                batch.Rows.Add(true, 6, "300", "5746123", "SX1", "");
+                Assert.Equal(new[] { "2002" }, Click("btnSetBatch"));
             }
         }
 
@@ -246,6 +252,14 @@ namespace FENVITIA.Modbus.Tests
                 Assert.Equal(new object[] { true, 2, "5746124", "MX2" }, ScanRow(2).ItemArray);
                 Assert.Equal(new object[] { true, 3, "12345678901", "SMW110" }, ScanRow(3).ItemArray);
                 Assert.Equal(new object[] { true, 4, "", "" }, ScanRow(4).ItemArray);
+
+                // A scan that ends by an exception reports failure, not that it is complete.
+                DataStore.MarkAllStatusInTable(ScanRow(5).Table, false);
+                ScanRow(5)[0] = true;
+                ScanRow(5)[1] = 300;
+                List<string> shown = Click("btnScan");
+                ScanRow(5)[1] = 5;
+                Assert.Equal(new[] { "2016" }, shown);
             }
         }
 
@@ -291,6 +305,9 @@ namespace FENVITIA.Modbus.Tests
             };
             Assert.True(refused("401"));
             Assert.True(refused(""));
+            scale.SelectedIndex = 1;
+            scale.SelectedIndex = 0;
+            Assert.Equal("", ct.Text);
             scale.SelectedIndex = 1;
             Assert.False(refused("5000"));
             scale.SelectedIndex = 0;
