@@ -256,6 +256,7 @@ namespace FENVITIA.Modbus
             if (ModbusMessageBox.ShowMessage("4005") == DialogResult.No)
                 return;
             DataStore.SetToModbusBatch.DtbSetBatch.Rows.Clear();
+            SetBatchTableRowsIsMax();
             // With no rows left, the select-all box is reset directly.
             cbxSelectAllBatch.Checked = false;
         }

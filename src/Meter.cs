@@ -356,9 +356,7 @@ namespace FENVITIA.Modbus
             }
 
             // ความเร็วพอร์ตที่จะทำการ open port สำหรับการสื่อสาร
-            // ถ้าเป็น MX2 ให้ 4800
-            // ถ้าเป็น SX1  หรืออื่นๆ ให้ 1200
-            _buadRate = object.Equals(_meterType, MeterTypes.MX2) ? 4800 : 1200;
+            _buadRate = sp.BaudRate;
 
 
             // แล้วเปิด พอร์ต อีกครั้ง
