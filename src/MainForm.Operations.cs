@@ -220,8 +220,8 @@ namespace FENVITIA.Modbus
 
             // Row numbers run from 1 in insertion order. The new row is ticked and defaults to
             // type "SX1".
-            int serialNum = (DataStore.SetToModbusBatch.DtbSetBatch.Rows.Count) + 1;
-            DataStore.SetToModbusBatch.DtbSetBatch.Rows.Add(new object[] { true, serialNum, string.Empty, string.Empty, "SX1", string.Empty });
+            int rowNumber = DataStore.SetToModbusBatch.DtbSetBatch.Rows.Count + 1;
+            DataStore.SetToModbusBatch.DtbSetBatch.Rows.Add(new object[] { true, rowNumber, string.Empty, string.Empty, "SX1", string.Empty });
 
             SetBatchTableRowsIsMax();
             BatchItemCheckedChangeOperation();

@@ -57,7 +57,7 @@ namespace FENVITIA.Modbus
                                 {
                                     // Error 255 marks the timeout in the reply, so callers that
                                     // check Error also see the failure.
-                                    ReplyFromMeter.Error = (short)(255);
+                                    ReplyFromMeter.Error = 255;
                                     return false;
                                 }
                             }
@@ -74,7 +74,7 @@ namespace FENVITIA.Modbus
                                     TimeSpan Timespan1 = System.DateTime.Now - DateTimeRefTime;
                                     if (Timespan1.TotalMilliseconds > 1000)
                                     {
-                                        ReplyFromMeter.Error = (short)(255);
+                                        ReplyFromMeter.Error = 255;
                                         return false;
                                     }
                                 }
@@ -93,9 +93,9 @@ namespace FENVITIA.Modbus
 
                                     if (ArrayListBuffer.Count >= 3)
                                     {
-                                        NumberOfExpectedBytes = Convert.ToByte(ArrayListBuffer[2]);
-                                        byte StartByte = Convert.ToByte(ArrayListBuffer[0]);
-                                        byte StopByte = Convert.ToByte(ArrayListBuffer[ArrayListBuffer.Count - 1]);
+                                        NumberOfExpectedBytes = ArrayListBuffer[2];
+                                        byte StartByte = ArrayListBuffer[0];
+                                        byte StopByte = ArrayListBuffer[ArrayListBuffer.Count - 1];
 
                                         // The frame is complete when it starts and ends with the
                                         // 0x7E HDLC flag and its size equals byte 2 plus 2,
@@ -122,7 +122,7 @@ namespace FENVITIA.Modbus
                             // than two bytes fails.
                             if (ArrayListBuffer.Count < (NumberOfExpectedBytes + 2))
                             {
-                                ReplyFromMeter.Error = (short)(255);
+                                ReplyFromMeter.Error = 255;
                                 return false;
                             }
 
@@ -175,9 +175,7 @@ namespace FENVITIA.Modbus
 
             // A UInt8 zero is written to attribute 2, the value of the Data object
             // 0.0.96.55.0.255. The result only reports whether that write succeeded.
-            bool Result = SetData("0.0.96.55.0.255", (Byte)(0), DataType.UInt8, ObjectType.Data, 2, reply);
-
-            return Result;
+            return SetData("0.0.96.55.0.255", (Byte)(0), DataType.UInt8, ObjectType.Data, 2, reply);
 
         }
 
@@ -710,7 +708,7 @@ namespace FENVITIA.Modbus
             byte[] CRC16 = new byte[0];
 
             lstStandardPackage.Add(SlaveAddress);
-            lstStandardPackage.Add(0x10);
+            lstStandardPackage.Add((byte)Meter.CommandsTypes.Write);
 
             foreach (Byte temp in BitConverter.GetBytes(StartingRegister).Reverse().ToArray())
             {
@@ -808,8 +806,8 @@ namespace FENVITIA.Modbus
                             if (RX_From_Meter.Count >= 4)
                             {
                                 byte[] CRC16_FromMeter = Meter.CRC16toVerify(RX_From_Meter.ToArray());
-                                byte validateCRC_Low = RX_From_Meter.ToArray()[RX_From_Meter.Count - 2];
-                                byte validateCRC_High = RX_From_Meter.ToArray()[RX_From_Meter.Count - 1];
+                                byte validateCRC_Low = RX_From_Meter[RX_From_Meter.Count - 2];
+                                byte validateCRC_High = RX_From_Meter[RX_From_Meter.Count - 1];
 
                                 // The reply ends when its last two bytes equal what
                                 // Meter.CRC16toVerify returns for the buffer. A reply split over
@@ -836,8 +834,6 @@ namespace FENVITIA.Modbus
 
                     if (Completepackage == true)
                     {
-                        bool Flag;
-
                         byte[] ByteReceivePackage = new byte[RX_From_Meter.Count];
 
                         Array.Copy(RX_From_Meter.ToArray(), 0, ByteReceivePackage, 0, ByteReceivePackage.Length);
@@ -858,14 +854,11 @@ namespace FENVITIA.Modbus
                         {
                             if (PackageByteArraySendToMeter[i] != ByteReceivePackage[i])
                             {
-                                Flag = false;
-                                return Flag;
+                                return false;
                             }
                         }
 
-                        Flag = true;
-
-                        return Flag;
+                        return true;
                     }
                     else
                     {
@@ -927,11 +920,11 @@ namespace FENVITIA.Modbus
         {
             var TextSender = (sender as TextEdit);
 
-            uint PasswordString = 0;
+            uint PasswordNumber = 0;
 
             // This applies the same uint rule as the UInt32.Parse that runs when the password is
             // sent, so text that passes here parses there too.
-            if ((!uint.TryParse(TextSender.Text, out PasswordString)))
+            if ((!uint.TryParse(TextSender.Text, out PasswordNumber)))
             {
                 e.Cancel = true;
             }

@@ -467,7 +467,6 @@ namespace FENVITIA.Modbus
             foreach (object s in cboComport.Items)
             {
                 string temp = s.ToString();
-                string getchar = temp.Substring(0, 7);
 
                 //comparing if want to skip space, please use following statement
                 if (temp.Replace(" ", "") == ModbusConfig.ComPort)

@@ -464,7 +464,6 @@ namespace FENVITIA.Modbus
         {
             Byte[] im = new Byte[100]; //in message
 
-            Byte[] SerialNumberOrSlaveAddress = Serial_or_SlaveAddress;
             Byte[] FunctionCode = mUtil.ConvToBytesArray((Byte)CommandsTypes.Write);
             // Anything that is not SX1 uses the MX2 register, which has the same number (4096) as
             // the SMW110 one.
@@ -473,7 +472,7 @@ namespace FENVITIA.Modbus
             Byte[] NoDataBytes = mUtil.ConvToBytesArray((Byte)2); // แจ้งมีเตอร์ว่าจะเขียน Byte มูล จำนวน 2 byte
             Byte[] NewValue = mUtil.ConvToBytesArray(WriteValue);
 
-            Byte[] om = mUtil.CombineByteArray(SerialNumberOrSlaveAddress, FunctionCode, RegisterAddress, WriteLength, NoDataBytes, NewValue);
+            Byte[] om = mUtil.CombineByteArray(Serial_or_SlaveAddress, FunctionCode, RegisterAddress, WriteLength, NoDataBytes, NewValue);
             // BitConverter gives host byte order; on little-endian Windows this puts the CRC low
             // byte first, the order Modbus puts on the wire.
             Byte[] om_with_CRC = mUtil.CombineByteArray(om, System.BitConverter.GetBytes(Modbus_CRC(om, om.Length)));
@@ -853,7 +852,7 @@ namespace FENVITIA.Modbus
             // bytes only. "123456789" gives 0x4B37.
             for (int pos = 0; pos < lenght; pos++)
             {
-                crc ^= (ushort)buffer[pos];
+                crc ^= buffer[pos];
                 for (int i = 8; i != 0; i--)
                 {
                     if ((crc & 0x0001) != 0)
