@@ -753,14 +753,14 @@ namespace FENVITIA.Modbus
             }
             else if (Meter.CommStatus == Meter.CommStatusTypes.None) //Setting Successful
             {
+                // Updates the scan table so the old address entry moves to the new address with
+                // the serial number read back.
                 DataStore.ScanSlaveAddress.UpdateFromChanging(
                     Meter.SlaveAddress,
                     Convert.ToByte(Meter.WriteValue),
                     ReadSerialNumber,
                     Meter.MeterType.ToString()
                 );
-                // Updates the scan table so the old address entry moves to the new address with
-                // the serial number read back.
                 ModbusMessageBox.ShowMessage("3002");//The configuration is successful.
             }
             else//Setting fail.

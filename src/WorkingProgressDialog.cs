@@ -31,11 +31,11 @@ namespace FENVITIA.Modbus
 
         public WorkingProgressDialog()
         {
-            // This is a process-wide DevExpress switch, so it also turns off cross-thread
-            // detection for every other DevExpress data controller.
             InitializeComponent();
 
             // check cross thread operation conflict
+            // This is a process-wide DevExpress switch, so it also turns off cross-thread
+            // detection for every other DevExpress data controller.
             DevExpress.Data.CurrencyDataController.DisableThreadingProblemsDetection = true;
 
             SetStatusText(String.Empty);
@@ -376,10 +376,10 @@ namespace FENVITIA.Modbus
         {
             // remove status text
             lblStatus.Text = String.Empty;
-            // Close comes before the message box, so the message appears after the dialog is gone.
             pgbWorking.Value = 100;
 
             // close working dialog
+            // Close comes before the message box, so the message appears after the dialog is gone.
             Close();
 
             // a worker that ended by an exception reports that the address was not changed
